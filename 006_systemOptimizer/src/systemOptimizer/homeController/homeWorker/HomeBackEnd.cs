@@ -1,0 +1,265 @@
+namespace systemOptimizer.homeController.homeWorker
+{
+    using System;
+    using System.IO;
+
+    using Google.GData.Client;
+    using Google.GData.Documents;
+
+    class HomeBackEnd
+    {
+        private DateTime lastBackUpTakenOn;
+        private String location;
+        private int junkItemFound;
+        private int noOfRegIssuesFound;
+        private String shouldDiskOptimize;
+        private String shouldRegOptimizing;
+
+        public HomeBackEnd()
+        {
+            this.location = System.Reflection.Assembly.GetExecutingAssembly().Location;
+
+            // Keeps the trailing backslash so file names can be appended directly, e.g.
+            // "C:\App\x.exe" becomes "C:\App\".
+            this.location = this.location.Substring(0, this.location.LastIndexOf("\\") + 1);
+        }
+
+        public DateTime getlastBackUpTakenOn()
+        {
+            setLastBackUpTakenOnFromFile();
+            return this.lastBackUpTakenOn;
+        }
+
+        /// <summary>
+        /// Expects six lines: year, month, day, hour, minute and second. If the file is missing,
+        /// the field keeps its previous value, which is DateTime.MinValue before any successful
+        /// read.
+        /// </summary>
+        private void setLastBackUpTakenOnFromFile()
+        {
+            if (File.Exists(this.location + "logfile.a"))
+            {
+                StreamReader reader = new StreamReader(this.location + "logfile.a");
+
+                int year;
+                int month;
+                int day;
+                int hr;
+                int min;
+                int sec;
+
+                // A file with fewer than six lines makes ReadLine return null, and ToString on it
+                // throws. An unparsable line leaves 0.
+                int.TryParse(reader.ReadLine().ToString(), out year);
+                int.TryParse(reader.ReadLine().ToString(), out month);
+                int.TryParse(reader.ReadLine().ToString(), out day);
+                int.TryParse(reader.ReadLine().ToString(), out hr);
+                int.TryParse(reader.ReadLine().ToString(), out min);
+                int.TryParse(reader.ReadLine().ToString(), out sec);
+
+                // A zero or out-of-range month or day from parsing makes this constructor throw
+                // ArgumentOutOfRangeException.
+                this.lastBackUpTakenOn = new DateTime(year, month, day, hr, min, sec);
+
+                reader.Close();
+            }
+            else
+            {
+                // no back up yet
+            }
+        }
+        
+        public int getJunkItemFound()
+        {
+            setJunkItemFoundFromFile();
+            return this.junkItemFound;
+        }
+
+        private void setJunkItemFoundFromFile()
+        {
+            if (File.Exists(this.location + "TotalJunkFoundForHomeDisplay.a"))
+            {
+                StreamReader reader = new StreamReader(this.location + "TotalJunkFoundForHomeDisplay.a");
+
+                int i;
+                int.TryParse(reader.ReadLine(), out i);
+                this.junkItemFound = i;
+                reader.Close();
+            }
+            else
+            {
+                // -1 marks that no scan has been saved yet. An unparsable first line gives 0
+                // instead.
+                this.junkItemFound = -1;
+            }
+        }
+
+        public int getNoOfRegIssuesFound()
+        {
+            setNoOfRegIssuesFoundFromFile();
+            return this.noOfRegIssuesFound;
+        }
+
+        private void setNoOfRegIssuesFoundFromFile()
+        {
+            if (File.Exists(this.location + "ffh.sha"))
+            {
+                StreamReader reader = new StreamReader(this.location + "ffh.sha");
+
+                int i;
+                int.TryParse(reader.ReadLine(), out i);
+                this.noOfRegIssuesFound = i;
+                reader.Close();
+            }
+            else
+            {
+                // -1 marks that no registry scan has been saved yet. An unparsable line gives 0.
+                this.noOfRegIssuesFound = -1;
+            }
+        }
+
+        public String getShouldDiskOptimize()
+        {
+            setShouldDiskOptimizeFromFile();
+            return this.shouldDiskOptimize;
+        }
+
+        private void setShouldDiskOptimizeFromFile()
+        {
+            if (File.Exists(this.location + "SETISdEFRAGREQUIREDfORhOMEdISPLAY.a"))
+            {
+                StreamReader reader = new StreamReader(this.location + "SETISdEFRAGREQUIREDfORhOMEdISPLAY.a");
+
+                this.shouldDiskOptimize = reader.ReadLine();
+
+                reader.Close();
+            }
+            else
+            {
+                this.shouldDiskOptimize = "No disk scan performed yet";
+            }
+        }
+
+        public String getShouldRegOptimizing()
+        {
+            setShouldRegOptimizing();
+            return this.shouldRegOptimizing;
+        }
+
+        private void setShouldRegOptimizing()
+        {
+            if (File.Exists(this.location + "\\AutoGeneratedFiles\\ffh.so"))
+            {
+                StreamReader reader = new StreamReader(this.location + "\\AutoGeneratedFiles\\ffh.so");
+
+                this.shouldRegOptimizing = reader.ReadLine();
+
+                reader.Close();
+            }
+            else
+            {
+                this.shouldRegOptimizing = "No registry scan performed yet";
+            }
+        }
+
+        public DateTime junkItemFoundFileCreateDate()
+        {
+            if (File.Exists(this.location + "TotalJunkFoundForHomeDisplay.a"))
+                return File.GetLastWriteTime(this.location + "TotalJunkFoundForHomeDisplay.a");
+            else return new DateTime(1, 1, 1, 1, 1, 1);
+        }
+
+        public DateTime noOfRegIssuesFoundFileCreateDate()
+        {
+            if (File.Exists(this.location + "ffh.sha"))
+                return File.GetLastWriteTime(this.location + "ffh.sha");
+            else return new DateTime(1, 1, 1, 1, 1, 1);
+        }
+
+        public DateTime shouldDiskOptimizeFileCreateDate()
+        {
+            if (File.Exists(this.location + "SETISdEFRAGREQUIREDfORhOMEdISPLAY.a"))
+                return File.GetLastWriteTime(this.location + "SETISdEFRAGREQUIREDfORhOMEdISPLAY.a");
+            else return new DateTime(1, 1, 1, 1, 1, 1);
+        }
+
+        public DateTime shouldRegOptimizeFileCreateDate()
+        {
+            if (File.Exists(this.location + "\\AutoGeneratedFiles\\ffh.so"))
+                return File.GetLastWriteTime(this.location + "\\AutoGeneratedFiles\\ffh.so");
+            else return new DateTime(1, 1, 1, 1, 1, 1);
+        }
+
+        public String getUpDateFromGDocs(String USERNAME, String PASSWORD, String Doc)
+        {
+            // Create the service instance and set the credentials.
+            var service = new DocumentsService("MyDocumentsListIntegration-v1");
+            service.setUserCredentials(USERNAME, PASSWORD);
+
+            // Create a new query instance
+            var query = new DocumentsListQuery();
+
+            try
+            {
+                // Send the request and receive the response
+                DocumentsFeed feed = service.Query(query);
+
+
+                DocumentEntry entry = null;
+                var no_of_entries = 0;
+                // Counts entries until the title matches. If none matches, the count equals the
+                // entry total and the indexing below throws, which the catch turns into null.
+                foreach (DocumentEntry test_entry in feed.Entries)
+                {
+                    if (test_entry.Title.Text == Doc)
+                        break;
+                    no_of_entries++;
+
+                }
+
+                entry = (DocumentEntry)feed.Entries[no_of_entries];
+
+
+
+
+
+                var src1 = entry.Content.Src.Content;
+
+                // Appended with "&", so the source link must already carry a query string.
+                src1 = src1 + "&exportFormat=txt&format=txt";
+
+                Stream transform_stream = service.Query(new Uri(src1));
+
+                char[] charBuffer = new char[15000];
+                int thrash = 65019;
+                // The first three bytes of the export are discarded so they do not reach the
+                // returned text.
+                thrash = transform_stream.ReadByte();
+                thrash = transform_stream.ReadByte();
+                thrash = transform_stream.ReadByte();
+
+                int nextIndex = 0;
+                do
+                {
+                    // Each byte is cast straight to a char, so only single-byte characters come
+                    // through unchanged. The final -1 is stored too. More than 15000 bytes
+                    // overflows the buffer and ends in the catch.
+                    thrash = transform_stream.ReadByte();
+                    charBuffer[nextIndex++] = (char)thrash;
+                } while (thrash != -1);
+                // The string is always 15000 characters long, with unused slots left as '\0'.
+                var stx = new String(charBuffer);
+
+
+
+                return stx;
+            }
+
+            catch (Exception e)
+            {
+                // Any failure, including login, lookup or a read error, yields null.
+                return null;
+            }
+        }
+    }
+}
