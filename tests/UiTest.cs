@@ -38,6 +38,7 @@ namespace systemOptimizer.tests
                 ((Hashtable)kh.GetField("key_to_handler", st).GetValue(null)).Clear();
                 ((Hashtable)kh.GetField("dir_to_handler", st).GetValue(null)).Clear();
             }
+            File.Delete(Path.Combine(Application.StartupPath, "db"));
             oldCwd = Environment.CurrentDirectory;
             Environment.CurrentDirectory = dir;
         }

@@ -753,8 +753,12 @@ namespace systemOptimizer.registryOptimizer.regCleaner.regCleanGui
                 throw;
             }
         }
+        /// <summary>
+        /// Writes the db file that fetchSystemSummary reads: the scan date, then the issues left.
+        /// </summary>
         private void updateSystemSummary()
         {
+            File.WriteAllLines(dbPath, new string[] { DateTime.Now.ToString(), (totalIssue - issueResolved).ToString() });
         }
         private void fetchSystemSummary()
         {
