@@ -82,9 +82,9 @@ namespace systemOptimizer.registryApi{
 				return packRetData((int)enumNull.NULL);
 			}else{
 				try{
-					// Registry value names are case-insensitive, so the uppercased name still
-					// finds the value.
-					return packRetData((string)sk1.GetValue(KeyName.ToUpper()));
+					// The name is looked up as given: Mono's registry, unlike Windows', tells
+					// upper from lower case in value names.
+					return packRetData((string)sk1.GetValue(KeyName));
 				}catch(Exception e){
 					showErrorMessage(e,"Reading registry " + KeyName.ToUpper());
 					return packRetData((int)enumNull.NULL);

@@ -72,7 +72,7 @@ namespace systemOptimizer.regularMaintenance.startupController.startupWorker{
 				newList[i+1,2] = progList[i, 2];
 			}
 			progList = newList;
-			sGui.tableColHeaders(new string[3]{"Name","tmp","Location"});  
+			sGui.tableColHeaders(new string[3]{"Name","Status","Location"});  
 			sGui.tableData(newList);
 			sGui.complete();
 		}
