@@ -87,7 +87,7 @@ namespace systemOptimizer.homeController.homeWorker
 
         public void startPcCareCustomScan()
         {
-            
+            this.Tab2EventHandler(false);
         }
 
         public DateTime junkItemFoundFileCreateDate()
