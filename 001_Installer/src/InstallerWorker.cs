@@ -21,7 +21,7 @@ namespace Installer
         /// <summary>
         /// Deletes the folder of System optimizer if existing
         /// </summary>
-        private void removeSystemOptimizerFolderFromDisk() 
+        public void removeSystemOptimizerFolderFromDisk() 
         {
             // Recursively removes the same folder the copy step fills; Windows accepts the forward
             // slash as a separator.
@@ -35,7 +35,7 @@ namespace Installer
         /// <summary>
         /// copying all resources to the local disk
         /// </summary>
-        private void copySystemOptimizerFolderToDisk()
+        public void copySystemOptimizerFolderToDisk()
         {
             Assembly res = Assembly.GetExecutingAssembly();
             

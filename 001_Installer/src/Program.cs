@@ -18,7 +18,7 @@ namespace Installer
    
             var worker = new InstallerWorker();
             
-            Application.Run(new InstallerGui());
+            Application.Run(new InstallerGui(worker));
         }
     }
 }
