@@ -10,14 +10,12 @@ namespace systemOptimizer
     /// </summary>
     public class PopUpVisibleLayer : Tab
     {
-        private PopUpDarkLayer darkLayer;
         private Label lblRegistry;
         private Button btnFix;
         private Button btnClose;
 
         public PopUpVisibleLayer(int i, int j, int k, PopUpDarkLayer darkLayer, int junkAndTempIssues, int registryIssuesFound, string registryDefragRequired)
         {
-            this.darkLayer = darkLayer;
             this.FormBorderStyle = FormBorderStyle.None;
             this.BackColor = Color.White;
             this.ClientSize = new Size(560, 380);

@@ -120,9 +120,9 @@ namespace systemOptimizer.regularMaintenance.uninstallerController.uninstallerWo
             string icon = programs[i][ICON];
             if (icon == null)
                 return null;
-            int comma = icon.LastIndexOf(',');
-            if (comma > 0 && int.TryParse(icon.Substring(comma + 1), out comma))
-                icon = icon.Substring(0, icon.LastIndexOf(','));
+            int comma = icon.LastIndexOf(','), index;
+            if (comma > 0 && int.TryParse(icon.Substring(comma + 1), out index))
+                icon = icon.Substring(0, comma);
             return icon.Trim('"');
         }
 
