@@ -64,6 +64,15 @@ namespace systemOptimizer.tests
             Assert.AreEqual("True 6", seen[0]);
 
             Open("FirstTime");
+            // Every page, and every panel on it, lies whole inside the window, as scaled with its font.
+            Control area = Get<Panel>(window, "panelPage");
+            Assert.IsTrue(window.ClientRectangle.Contains(area.Bounds));
+            foreach (Form page in Get<Form[]>(window, "pages"))
+            {
+                Assert.IsTrue(area.ClientRectangle.Contains(page.Bounds), page.Name);
+                foreach (Control c in page.Controls)
+                    Assert.IsTrue(page.ClientRectangle.Contains(c.Bounds), page.Name + "/" + c.Name);
+            }
             Assert.IsTrue(Page(MainWindow.HOME).Visible);
             Assert.IsFalse(Page(MainWindow.PC_CARE).Visible);
             CollectionAssert.AreEqual(new[] { "Home", "PC Care", "Registry Cleaner", "Startup Manager", "Uninstaller" },

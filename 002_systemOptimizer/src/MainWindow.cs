@@ -89,6 +89,8 @@ namespace systemOptimizer
                 pages[p].TopLevel = false;
                 pages[p].Location = new Point(0, 0);
                 panelPage.Controls.Add(pages[p]);
+                // A page may have grown with its font: the page area takes the largest.
+                panelPage.Size = new Size(Math.Max(panelPage.Width, pages[p].Width), Math.Max(panelPage.Height, pages[p].Height));
                 buttons[p] = new Button();
                 buttons[p].Name = "btn" + names[p].Replace(" ", "");
                 buttons[p].Text = names[p];
@@ -96,6 +98,7 @@ namespace systemOptimizer
                 buttons[p].Click += delegate { showPage(page); };
                 Controls.Add(buttons[p]);
             }
+            this.ClientSize = new Size(panelPage.Right, panelPage.Bottom);
         }
     }
 }
