@@ -104,6 +104,18 @@ namespace systemOptimizer.tests
             Assert.AreEqual("Beta Script", T(gui, "lblPg1DynamicLastUninstalledProg"));
             Assert.AreEqual(DateTime.Now.Date, DateTime.Parse(T(gui, "lblPg1DynamicLastUninstalledProgDate")).Date);
             Assert.AreEqual("1", T(gui, "labelPg1DyanamicTotalProgram"));
+
+            // Page 2 was built once: each of its rows still shows its own details.
+            Click(Get<Control>(gui, "picboxPg1SelectSoftwares"));
+            string[] versions = { "1.2", "Not Available" };
+            for (int row = 1; row >= 0; row--)
+            {
+                ListViewItem item = Get<ListView[]>(gui, "lvs")[0].Items[row];
+                item.ListView.SelectedItems.Clear();
+                item.Selected = true;
+                Assert.AreEqual(item.Text, T(gui, "lblPg2DynamicProgramNameAtInfoPanel"));
+                Assert.AreEqual(versions[row], T(gui, "lblPg2DynamicVersionAtInfoPanel"));
+            }
         }
 
         [Test]

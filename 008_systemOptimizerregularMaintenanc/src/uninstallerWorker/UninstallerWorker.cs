@@ -28,7 +28,7 @@ namespace systemOptimizer.regularMaintenance.uninstallerController.uninstallerWo
             this.isReg = isReg;
             string location = System.Reflection.Assembly.GetExecutingAssembly().Location;
             lastUninstalledFile = location.Substring(0, location.LastIndexOf("\\") + 1) + "lastUninstalled.a";
-            readPrograms();
+            programs = readPrograms();
             gui = new UninstallerGui(this);
         }
 
@@ -40,7 +40,6 @@ namespace systemOptimizer.regularMaintenance.uninstallerController.uninstallerWo
 
         public void showPage1()
         {
-            readPrograms();
             gui.showPage1();
         }
 
@@ -49,10 +48,13 @@ namespace systemOptimizer.regularMaintenance.uninstallerController.uninstallerWo
             return true;
         }
 
-        /// <summary>Every entry with a DisplayName, by name.</summary>
-        private void readPrograms()
+        /// <summary>
+        /// Every entry with a DisplayName, by name. The window builds its lists once, from the
+        /// first read: the lookups by row keep that read, and only the count reads again.
+        /// </summary>
+        private List<string[]> readPrograms()
         {
-            programs = new List<string[]>();
+            List<string[]> programs = new List<string[]>();
             foreach (RegistryKey root in new RegistryKey[] { Registry.LocalMachine, Registry.CurrentUser })
             {
                 using (RegistryKey uninstall = root.OpenSubKey(UNINSTALL))
@@ -78,6 +80,7 @@ namespace systemOptimizer.regularMaintenance.uninstallerController.uninstallerWo
                 }
             }
             programs.Sort((a, b) => String.Compare(a[NAME], b[NAME], StringComparison.OrdinalIgnoreCase));
+            return programs;
         }
 
         public string[] getTabname()
@@ -148,7 +151,7 @@ namespace systemOptimizer.regularMaintenance.uninstallerController.uninstallerWo
 
         public int getNumberOfPrograms()
         {
-            return programs.Count;
+            return readPrograms().Count;
         }
 
         public string getLastUninstalledProgram()
