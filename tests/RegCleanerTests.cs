@@ -71,7 +71,17 @@ namespace systemOptimizer.tests
         [Test]
         public void ScanShowsProgressThenListsOnlyBrokenEntries()
         {
+            // Programs named without a folder are sound when a folder of PATH holds them.
+            Directory.CreateDirectory(Path.Combine(dir, "onpath"));
+            File.WriteAllText(Path.Combine(dir, "onpath/onpath.exe"), "");
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", path + Path.PathSeparator + Path.Combine(dir, "onpath"));
+            using (RegistryKey k = Key(Registry.LocalMachine, RUN))
+                k.SetValue("OnPath", "onpath.exe --tray");
+            using (RegistryKey k = Key(Registry.LocalMachine, UNINSTALL + @"\OnPathApp"))
+                k.SetValue("UninstallString", "onpath.exe /X{1}");
             RegCleanerGui gui = Scan(new RegCleanerWorker(false, false));
+            Environment.SetEnvironmentVariable("PATH", path);
             Assert.AreEqual("100% Completed", C(gui, "lblPercentOver").Text);
             Assert.AreEqual("4 Issues found", C(gui, "lblIssueCount").Text);
             Assert.IsNotEmpty(C(gui, "lblScanNam").Text);
@@ -96,6 +106,11 @@ namespace systemOptimizer.tests
             Assert.AreEqual("Registry Cleaner found 4 errors in Windows registry.", Find(prompt, "lblFound").Text);
             Application.DoEvents();
             Assert.IsFalse(BrokenGone());
+            // Closed by the user, it opens again on the next Clean.
+            prompt.Close();
+            Application.DoEvents();
+            Click(C(gui, "picBoxCleanBtn"));
+            Assert.IsTrue(Application.OpenForms["CustomRegistration"].Visible);
         }
 
         [Test]

@@ -34,6 +34,14 @@ namespace systemOptimizer.register.mainWindow.customRegistrationWorker
             picBoxBuyBtn.Cursor = Cursors.Hand;
             picBoxBuyBtn.Click += delegate { OpenLink("http://www.vendor.example/buynow.html"); };
             gui.Controls.Add(picBoxBuyBtn);
+            // Closing only hides the prompt, so that the next showGui opens it again.
+            gui.FormClosing += delegate(object sender, FormClosingEventArgs e)
+            {
+                if (e.CloseReason != CloseReason.UserClosing)
+                    return;
+                e.Cancel = true;
+                gui.Hide();
+            };
         }
 
         private Label addLabel(string name, Rectangle bounds, Font font)

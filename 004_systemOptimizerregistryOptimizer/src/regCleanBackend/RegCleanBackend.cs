@@ -144,7 +144,8 @@ namespace systemOptimizer.registryOptimizer.regCleaner.regCleanBackend
 
         /// <summary>
         /// A command line whose program file does not exist: the quoted part, else the part up to
-        /// ".exe", else the whole line. An empty entry points nowhere and is left alone.
+        /// ".exe", else the whole line. A program named without a folder is looked for as Windows
+        /// looks for it, in the folders of PATH too. An empty entry points nowhere and is left alone.
         /// </summary>
         static bool isBroken(string command)
         {
@@ -156,6 +157,10 @@ namespace systemOptimizer.registryOptimizer.regCleaner.regCleanBackend
                 file = file.Substring(1, file.IndexOf('"', 1) - 1);
             else if (exe > 0)
                 file = file.Substring(0, exe + 4);
+            if (file.IndexOfAny(new char[] { '\\', '/' }) < 0)
+                foreach (string folder in (Environment.GetEnvironmentVariable("PATH") ?? "").Split(Path.PathSeparator))
+                    if (folder.Length > 0 && File.Exists(Path.Combine(folder, file)))
+                        return false;
             return !File.Exists(file);
         }
     }
