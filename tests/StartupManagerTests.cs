@@ -111,21 +111,25 @@ namespace systemOptimizer.tests
         }
 
         [Test]
-        public void SaveKeepsDisabledProgramsWhoseFileExistsForTheNextStart()
+        public void SaveAfterAddKeepsTheTableAndDisabledProgramsWhoseFileExistsForTheNextStart()
         {
             StartupGui gui = Start(true);
-            Choose(gui, "UserProg", "GoneProg");
+            Get<TextBox>(gui, "txtName").Text = "Notes Sync";
+            Get<TextBox>(gui, "txtPath").Text = Path.Combine(dir, "machine.exe");
+            Click(Get<Button>(gui, "btnAdd"));
+            Choose(gui, "Notes Sync", "UserProg", "GoneProg");
             Click(Get<Button>(gui, "btnDisable"));
             Click(Get<Button>(gui, "btnSave"));
             string[] db = File.ReadAllLines(Path.Combine(dir, "dataBase"));
-            Assert.AreEqual(4, db.Length);
+            Assert.AreEqual(5, db.Length);
+            CollectionAssert.Contains(db, "Notes Sync#$^Disable#$^" + Path.Combine(dir, "machine.exe"));
             CollectionAssert.Contains(db, "UserProg#$^Disable#$^" + Path.Combine(dir, "user.exe"));
-            Assert.AreEqual(DateTime.Now.Date, DateTime.Parse(db[3]).Date);
+            Assert.AreEqual(DateTime.Now.Date, DateTime.Parse(db[4]).Date);
             File.Delete(Path.Combine(dir, "gone.exe"));
 
             gui = Start(true);
-            Assert.AreEqual("Last managed: " + db[3], Get<Label>(gui, "lblDate").Text);
-            Assert.AreEqual("MachineProg=Enable;UserProg=Disable", Sorted(gui));
+            Assert.AreEqual("Last managed: " + db[4], Get<Label>(gui, "lblDate").Text);
+            Assert.AreEqual("MachineProg=Enable;Notes Sync=Disable;UserProg=Disable", Sorted(gui));
         }
 
         [Test]

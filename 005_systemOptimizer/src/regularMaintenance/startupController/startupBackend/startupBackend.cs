@@ -22,7 +22,7 @@ namespace systemOptimizer.regularMaintenance.startupController.startupBackend
 			regCurrUserApi = new RegistryApi();
 			regCurrUserApi.setBaseRegistryKey(registryBaseKeyEnum.CurrentUser);
 			regCurrUserApi.subKey = "Software\\Microsoft\\Windows\\CurrentVersion\\Run";
-			// The list is built once here. Later addProg and delProg calls do not change it.
+			// The list is built once here; write saves the table that the worker hands it.
 			init();
 		}
 		
@@ -149,9 +149,9 @@ namespace systemOptimizer.regularMaintenance.startupController.startupBackend
 			return temp;
 		}
 		
-		public void write()
+		public void write(String[,] list)
 		{
-			manDb.writeData(listOfProgs);
+			manDb.writeData(list);
 		}
 		
 		public String[,] listStartupProgs()

@@ -56,7 +56,7 @@ namespace systemOptimizer.regularMaintenance.startupController.startupWorker{
 			return sGui;
 		}
 		public void updateDb(){
-			sBackend.write();		// Writes to database file
+			sBackend.write(progList);		// Writes to database file
 		}
 		public void addProg( string name, string path ){
 			sBackend.addProg(name,path);
