@@ -92,6 +92,15 @@ namespace systemOptimizer.tests
         public void FullScanRunsEveryCheckAndTheHomePageShowsWhatItFound()
         {
             Key(Registry.CurrentUser, @"Software\GoneVendor").Close();
+            using (RegistryKey k = Key(Registry.LocalMachine, @"Software\Microsoft\Windows\CurrentVersion\Uninstall\Typed"))
+            {
+                k.SetValue("EstimatedSize", 1234);
+                k.SetValue("Big", 1L, RegistryValueKind.QWord);
+                k.SetValue("Blob", new byte[] { 1, 2, 255 });
+                k.SetValue("Multi", new[] { "a", "b" });
+                k.SetValue("Path", "%HOME%", RegistryValueKind.ExpandString);
+                k.SetValue("Plain", "text");
+            }
             Open("2");
             string[] found = null;
             Scan(() => Click(Find(Page(MainWindow.PC_CARE), "btnFullScan")), f =>
@@ -104,6 +113,10 @@ namespace systemOptimizer.tests
             Assert.GreaterOrEqual(junk, 2);
             CollectionAssert.AreEqual(new[] { junk + " junk files found", "1 registry issues found", "Registry optimizing is required" }, found);
             StringAssert.Contains("\"Broken\"=", File.ReadAllText("RegistryBackUp.reg"));
+            // Each value keeps its kind, as regedit writes it.
+            CollectionAssert.IsSubsetOf(new[] { "\"EstimatedSize\"=dword:000004d2", "\"Big\"=hex(b):01,00,00,00,00,00,00,00",
+                "\"Blob\"=hex:01,02,ff", "\"Multi\"=hex(7):61,00,00,00,62,00,00,00,00,00",
+                "\"Path\"=hex(2):25,00,48,00,4f,00,4d,00,45,00,25,00,00,00", "\"Plain\"=\"text\"" }, File.ReadAllLines("RegistryBackUp.reg"));
             Assert.AreEqual(DateTime.Now.Year.ToString(), File.ReadAllLines("logfile.a")[0]);
             Assert.AreEqual(6, File.ReadAllLines("logfile.a").Length);
 

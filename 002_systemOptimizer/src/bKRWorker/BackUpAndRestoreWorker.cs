@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text;
 using Microsoft.Win32;
 
 namespace systemOptimizer.regularMaintenance.backUpAndRecoveryController.bKRWorker
@@ -49,10 +50,31 @@ namespace systemOptimizer.regularMaintenance.backUpAndRecoveryController.bKRWork
                 backUp.WriteLine();
                 backUp.WriteLine("[" + root.Name + "\\" + path + "]");
                 foreach (string name in key.GetValueNames())
-                    backUp.WriteLine((name == "" ? "@" : quote(name)) + "=" + quote(Convert.ToString(key.GetValue(name))));
+                    backUp.WriteLine((name == "" ? "@" : quote(name)) + "=" + data(key, name));
                 foreach (string sub in key.GetSubKeyNames())
                     export(root, path + "\\" + sub, backUp);
             }
+        }
+
+        /// <summary>A value's data as a .reg file writes it, in its own kind.</summary>
+        private static string data(RegistryKey key, string name)
+        {
+            object value = key.GetValue(name, null, RegistryValueOptions.DoNotExpandEnvironmentNames);
+            switch (key.GetValueKind(name))
+            {
+                case RegistryValueKind.DWord: return "dword:" + ((int)value).ToString("x8");
+                case RegistryValueKind.QWord: return hex("hex(b):", BitConverter.GetBytes((long)value));
+                case RegistryValueKind.Binary: return hex("hex:", (byte[])value);
+                case RegistryValueKind.MultiString:
+                    return hex("hex(7):", Encoding.Unicode.GetBytes(String.Concat(Array.ConvertAll((string[])value, s => s + "\0")) + "\0"));
+                case RegistryValueKind.ExpandString: return hex("hex(2):", Encoding.Unicode.GetBytes(value + "\0"));
+                default: return quote(Convert.ToString(value));
+            }
+        }
+
+        private static string hex(string kind, byte[] bytes)
+        {
+            return kind + BitConverter.ToString(bytes).Replace("-", ",").ToLower();
         }
 
         private static string quote(string s)
