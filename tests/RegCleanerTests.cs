@@ -139,15 +139,18 @@ namespace systemOptimizer.tests
         }
 
         [Test]
-        public void CleanLeavesTheRowsLeftUnresolved()
+        public void CleanLeavesTheRowsLeftUnchecked()
         {
-            RegCleanerWorker worker = new RegCleanerWorker(true, true);
-            Scan(worker);
-            string[,] all = worker.guiGetResult();
-            string[,] keep = new string[1, 4];
-            int broken = Enumerable.Range(0, 4).First(i => all[i, 3] == "Broken");
-            for (int j = 0; j < 4; j++) keep[0, j] = all[broken, j];
-            worker.guiClean(keep, all);
+            RegCleanerGui gui = Scan(new RegCleanerWorker(true, true));
+            ListView lv = Get<ListView>(gui, "lv");
+            Assert.IsTrue(lv.CheckBoxes);
+            Assert.AreEqual(4, lv.CheckedItems.Count);
+            lv.Items.Cast<ListViewItem>().First(i => i.SubItems[3].Text == "Broken").Checked = false;
+            Click(C(gui, "picBoxCleanBtn"));
+            Pump(() => C(gui, "panelScanFinish").Visible);
+            Assert.AreEqual("4", C(gui, "lblIssuesFound").Text);
+            Assert.AreEqual("3", C(gui, "lblIssueCleared").Text);
+            Assert.AreEqual("1", C(gui, "lblIssueUnresolved").Text);
             using (RegistryKey run = Registry.LocalMachine.OpenSubKey(RUN))
                 Assert.IsNotNull(run.GetValue("Broken"));
             Assert.IsNull(Registry.LocalMachine.OpenSubKey(UNINSTALL + @"\BrokenApp"));

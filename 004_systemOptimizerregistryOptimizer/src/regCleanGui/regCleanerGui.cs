@@ -6,8 +6,8 @@
  * thread, then builds the result table from guiGetResult. The Clean button splits the rows into
  * checked and unchecked sets on one BackgroundWorker, while a second BackgroundWorker ticks every
  * 10 ms to count down the cleaning panel. When the count reaches zero, the finish panel shows the
- * totals and passes the checked rows to guiClean; HINT_STOP_CLEANING is the shared flag that
- * starts and stops that ticker.
+ * totals and passes the unchecked rows to guiClean, which cleans the rest; HINT_STOP_CLEANING
+ * is the shared flag that starts and stops that ticker.
  */
 using System;
 using System.IO;
@@ -289,9 +289,9 @@ namespace systemOptimizer.registryOptimizer.regCleaner.regCleanGui
                     // showPanelScanFinish calls guiClean.
                     bkWrkrStoreIssueToResolve.RunWorkerAsync();
 
-                    // This is the number of rows left unchecked; with 5 rows and 2 checked it is
-                    // 3. At 0 the clean panel is not opened and the result panel stays.
-                    issueToResolveCount = issueList.GetLength(0) - (lv.CheckedIndices.Count);
+                    // This is the number of rows checked; with 5 rows and 2 checked it is 2. At 0
+                    // the clean panel is not opened and the result panel stays.
+                    issueToResolveCount = lv.CheckedIndices.Count;
                     if (issueToResolveCount > 0)
                         showPanelClean();
                 }
@@ -717,7 +717,7 @@ namespace systemOptimizer.registryOptimizer.regCleaner.regCleanGui
                         // The registry cleaning itself is handed to the worker only here, after
                         // the summary is shown, and only when the check above did not apply.
                         if (totalIssue - issueResolved != -1 && totalIssue != 0)
-                            worker.guiClean(issueToResolve, issueList);
+                            worker.guiClean(issueNotToResolve, issueList);
                     }
                 }
             }
@@ -846,6 +846,7 @@ namespace systemOptimizer.registryOptimizer.regCleaner.regCleanGui
                 lv.FullRowSelect = true;
                 lv.GridLines = true;
                 lv.Sorting = System.Windows.Forms.SortOrder.None;
+                lv.CheckBoxes = chkBoxVal;
                 ListViewItem[] temp = new ListViewItem[row.GetLength(0)];
                 for (int countOne = 0; countOne < row.GetLength(0); countOne++)
                 {
@@ -1844,8 +1845,8 @@ namespace systemOptimizer.registryOptimizer.regCleaner.regCleanGui
         private string[,] issueList = null;
         private string[,] issueNotToResolve;
         /// <summary>
-        /// The checked rows built by getChkStatusItems; passed with issueList to guiClean from the
-        /// finish panel.
+        /// The checked rows built by getChkStatusItems. The unchecked ones, issueNotToResolve, are
+        /// passed with issueList to guiClean from the finish panel, which cleans the rest.
         /// </summary>
         private string[,] issueToResolve;
         private ListView lv = null;

@@ -201,7 +201,7 @@ namespace systemOptimizer.registryOptimizer.regCleaner.regCleanWorker
                 if (rcGui.bCleanBusy)
                 {
 
-                    popup.init(new Point(0, 0), rcGui.Size, "Error!", "Cleaning is not yet done. Are you sure you want to quit?.", "yesNo");
+                    popup.init(rcGui.PointToScreen(new Point(0, 0)), rcGui.Size, "Error!", "Cleaning is not yet done. Are you sure you want to quit?.", "yesNo");
                     if (popup.showPopup() == DialogResult.Yes)
                     {
                         iGuiStopClean();
@@ -258,7 +258,7 @@ namespace systemOptimizer.registryOptimizer.regCleaner.regCleanWorker
         {
             try
             {
-                popup.init(new Point(0, 0), rcGui.Size, "Error!", "To proceed please restart System Optimmizer with Admin rights.", "ok");
+                popup.init(rcGui.PointToScreen(new Point(0, 0)), rcGui.Size, "Error!", "To proceed please restart System Optimmizer with Admin rights.", "ok");
                 popup.showPopup();
             }
             catch (Exception)
