@@ -93,7 +93,7 @@ namespace systemOptimizer.tests
         }
 
         [Test]
-        public void DisableThenEnableMovesProgramsOutOfAndBackIntoTheUserKey()
+        public void DisableTakesProgramsOutOfBothKeysAndEnablePutsThemInTheUserKey()
         {
             StartupGui gui = Start(true);
             Choose(gui, "UserProg", "MachineProg");
@@ -102,7 +102,7 @@ namespace systemOptimizer.tests
             StringAssert.Contains("UserProg=Disable", Table(gui));
             CollectionAssert.DoesNotContain(UserRun(), "UserProg");
             using (RegistryKey k = Registry.LocalMachine.OpenSubKey(RUN))
-                CollectionAssert.Contains(k.GetValueNames(), "MachineProg");
+                CollectionAssert.DoesNotContain(k.GetValueNames(), "MachineProg");
 
             Choose(gui, "UserProg");
             Click(Get<Button>(gui, "btnEnable"));

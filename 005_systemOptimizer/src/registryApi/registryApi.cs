@@ -50,8 +50,7 @@ namespace systemOptimizer.registryApi{
 		}
 		public string[] getValues(){
 			RegistryKey rk = baseRegistryKey;
-			RegistryKey sk1 = rk.OpenSubKey(subKey);
-			
+			using(RegistryKey sk1 = rk.OpenSubKey(subKey))
 			if(sk1 ==  null){
 				// A missing key yields {"0","0"}: no error flag, and a zero as data.
 				return packRetData((int)enumNull.NULL);
@@ -76,8 +75,7 @@ namespace systemOptimizer.registryApi{
 		}
 		public string[] read(string KeyName){
 			RegistryKey rk = baseRegistryKey;
-			RegistryKey sk1 = rk.OpenSubKey(subKey);
-
+			using(RegistryKey sk1 = rk.OpenSubKey(subKey))
 			if(sk1 == null){
 				return packRetData((int)enumNull.NULL);
 			}else{
@@ -96,8 +94,8 @@ namespace systemOptimizer.registryApi{
 				RegistryKey rk = baseRegistryKey;
 				// The key is opened writable. If it is absent, sk1 is null and the resulting
 				// exception is reported as flag "1".
-				RegistryKey sk1 = rk.OpenSubKey(subKey,true);
-				sk1.SetValue(KeyName,Value);
+				using(RegistryKey sk1 = rk.OpenSubKey(subKey,true))
+					sk1.SetValue(KeyName,Value);
 				return packRetData((int)enumBool.TRUE);
 			}catch(Exception e){
 				showErrorMessage(e,"Writing registry "+KeyName.ToUpper());
@@ -107,8 +105,8 @@ namespace systemOptimizer.registryApi{
 		public string[] delValue(string KeyName){
 			try{
 				RegistryKey rk = baseRegistryKey;
-				RegistryKey sk1 = rk.OpenSubKey(subKey,true);
-				sk1.DeleteValue(KeyName);
+				using(RegistryKey sk1 = rk.OpenSubKey(subKey,true))
+					sk1.DeleteValue(KeyName);
 				return packRetData((int)enumBool.TRUE);
 			}catch(Exception e){
 				showErrorMessage(e,"Writing registry "+KeyName.ToUpper());
@@ -120,7 +118,7 @@ namespace systemOptimizer.registryApi{
 				RegistryKey rk = baseRegistryKey;
 				// CreateSubKey creates the Run key if it is absent. Only the named value is then
 				// removed; a missing value throws and returns flag "1".
-				RegistryKey sk1 = rk.CreateSubKey(subKey);
+				using(RegistryKey sk1 = rk.CreateSubKey(subKey))
 				if(sk1 == null){
 					return packRetData((int)enumBool.TRUE);
 				}else{
@@ -137,6 +135,7 @@ namespace systemOptimizer.registryApi{
 				RegistryKey rk = baseRegistryKey;
 				RegistryKey sk1 = rk.OpenSubKey(subKey);
 				if(sk1!=null){
+					sk1.Close();
 					// Removes the whole key with every value under it, not a single entry.
 					rk.DeleteSubKeyTree(subKey);
 				}
@@ -149,7 +148,7 @@ namespace systemOptimizer.registryApi{
 		public string[] subKeyCount(){
 			try{
 				RegistryKey rk = baseRegistryKey;
-				RegistryKey sk1 = rk.OpenSubKey(subKey);
+				using(RegistryKey sk1 = rk.OpenSubKey(subKey))
 				if(sk1!= null){
 					// Counts subkeys, not values.
 					return packRetData(sk1.SubKeyCount);
@@ -164,7 +163,7 @@ namespace systemOptimizer.registryApi{
 		public string[] valueCount(){
 			try{
 				RegistryKey rk = baseRegistryKey;
-				RegistryKey sk1 = rk.OpenSubKey(subKey);
+				using(RegistryKey sk1 = rk.OpenSubKey(subKey))
 				if(sk1!= null){
 					return packRetData(sk1.ValueCount);
 				}else{

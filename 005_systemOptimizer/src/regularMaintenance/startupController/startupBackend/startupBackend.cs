@@ -169,8 +169,9 @@ namespace systemOptimizer.regularMaintenance.startupController.startupBackend
 			int index = 0;
 			for (index=0; index<count; index++)
 			{
-				// Deletes from the current user key only. Machine entries remain.
+				// Deletes from the current user key and from the machine key, where the name is.
 				regCurrUserApi.delValue(nam[index].ToString());
+				regLocalMachApi.delValue(nam[index].ToString());
 			}
 		}
 		
