@@ -98,6 +98,11 @@ namespace systemOptimizer.tests
             UninstallerGui gui = Start(true);
             Click(Get<Control>(gui, "picboxPg1SelectSoftwares"));
             Get<ListView[]>(gui, "lvs")[0].Items[1].Selected = true;
+            // Another tab and back: the chosen row is still the one shown and uninstalled.
+            TabControl tabs = Get<TabControl>(gui, "customTabControl");
+            tabs.SelectedIndex = 1; Click(tabs);
+            tabs.SelectedIndex = 0; Click(tabs);
+            Assert.AreEqual("Beta Script", T(gui, "lblPg2DynamicProgramNameAtInfoPanel"));
             Click(Get<Control>(gui, "picboxPg2Uninstall"));
             Assert.IsTrue(File.Exists(Path.Combine(dir, "mark")));
             Assert.IsTrue(V(gui, "panelPg1Background"));

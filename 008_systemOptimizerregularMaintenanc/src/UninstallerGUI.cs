@@ -72,8 +72,8 @@ namespace systemOptimizer.regularMaintenance.uninstallerController.uninstallerGu
             {
                 this.customTabControl.Controls.Add(tap[i]);
             }
-            // Clicking a tab resets the info panel to the first row of that tab's list, even
-            // though no row in the list becomes selected.
+            // Clicking a tab shows in the info panel the row selected in that tab's list, else its
+            // first row.
             this.customTabControl.Click += new System.EventHandler(this.tab2_Click);
             this.customTabControl.DisplayStyle = System.Windows.Forms.TabStyle.Chrome;
             this.customTabControl.DisplayStyleProvider.BorderColor = System.Drawing.SystemColors.ControlDark;
@@ -148,7 +148,7 @@ namespace systemOptimizer.regularMaintenance.uninstallerController.uninstallerGu
             {
                 lblPg2DynamicProgramNameAtInfoPanel.Text = lvs[customTabControl.SelectedIndex].SelectedItems[0].SubItems[0].Text;
 
-                //. The index will always start from 0 no matter what tab we click. And OnClick of the tab triggers an update on first item of that list
+                //. The index will always start from 0 no matter what tab we click. And OnClick of the tab triggers an update on the selected item of that list, else on its first item
                 selectedIndex = Convert.ToInt32(lvs[customTabControl.SelectedIndex].SelectedIndices[0].ToString()); 
                 // The uninstall button passes this name to the worker, so it must track the row
                 // last shown in the info panel.
@@ -160,7 +160,13 @@ namespace systemOptimizer.regularMaintenance.uninstallerController.uninstallerGu
                 // stays in the picture box.
                 if(iconPath != null)
                     if (System.IO.File.Exists(iconPath))
-                        picboxPg2Icon.BackgroundImage = Icon.ExtractAssociatedIcon(iconPath).ToBitmap();
+                        using (Icon icon = Icon.ExtractAssociatedIcon(iconPath))
+                        {
+                            Image old = picboxPg2Icon.BackgroundImage;
+                            picboxPg2Icon.BackgroundImage = icon.ToBitmap();
+                            if (old != null)
+                                old.Dispose();
+                        }
 
                 //Version
                 String version = parent.getVersionName(selectedIndex);
@@ -207,17 +213,23 @@ namespace systemOptimizer.regularMaintenance.uninstallerController.uninstallerGu
             if (customTabControl.SelectedIndex < 0 || lvs[customTabControl.SelectedIndex].Items.Count == 0)
                 return;
 
-            lblPg2DynamicProgramNameAtInfoPanel.Text = lvs[customTabControl.SelectedIndex].Items[0].Text;
-            // Matches the first item shown below, so the lookups and the uninstall name refer to
-            // row 0 of this tab.
-            selectedIndex = 0;
-            selectedProgramName = lvs[customTabControl.SelectedIndex].Items[0].Text;
+            // The row selected in this tab's list, else row 0, so the lookups and the uninstall
+            // name refer to the row the list shows as chosen.
+            selectedIndex = lvs[customTabControl.SelectedIndex].SelectedIndices.Count > 0 ? lvs[customTabControl.SelectedIndex].SelectedIndices[0] : 0;
+            lblPg2DynamicProgramNameAtInfoPanel.Text = lvs[customTabControl.SelectedIndex].Items[selectedIndex].Text;
+            selectedProgramName = lvs[customTabControl.SelectedIndex].Items[selectedIndex].Text;
 
                 //populating icon
                 String iconPath = parent.getIcon(selectedIndex);
                 if (iconPath != null)
                     if (System.IO.File.Exists(iconPath))
-                        picboxPg2Icon.BackgroundImage = Icon.ExtractAssociatedIcon(iconPath).ToBitmap();
+                        using (Icon icon = Icon.ExtractAssociatedIcon(iconPath))
+                        {
+                            Image old = picboxPg2Icon.BackgroundImage;
+                            picboxPg2Icon.BackgroundImage = icon.ToBitmap();
+                            if (old != null)
+                                old.Dispose();
+                        }
 
                 //Version
                 String version = parent.getVersionName(selectedIndex);
