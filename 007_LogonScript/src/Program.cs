@@ -10,13 +10,13 @@ namespace LogonScript
     static class Program
     {
         static string systemOptimizerGrandPaLocation;
-        private static void setAutoRestartShell()
+        private static void setAutoRestartShell(int value)
         {
             RegistryKey theKey = Registry.LocalMachine;
             String keyValue = @"SOFTWARE\Microsoft\Windows NT\CurrentVersion\Winlogon";
             RegistryKey SoftwareKey = theKey.OpenSubKey(keyValue, true);
             // Opening for write under HKLM needs administrator rights.
-            SoftwareKey.SetValue("AutoRestartShell", 0); //1 for true and 0 for false
+            SoftwareKey.SetValue("AutoRestartShell", value); //1 for true and 0 for false
         }
         static void Main()
         {
@@ -41,8 +41,9 @@ namespace LogonScript
                 }
             }
             // Auto-restart is turned off before the kill so that Winlogon does not relaunch the
-            // shell on its own. The shell is started again only after chkdsk exits.
-            setAutoRestartShell();
+            // shell on its own. The shell is started again only after chkdsk exits, and
+            // auto-restart is then turned back on.
+            setAutoRestartShell(0);
             if (explorerProc != null)
             {
                 explorerProc.Kill();
@@ -56,6 +57,7 @@ namespace LogonScript
             Process p = Process.Start(bathLocation);
             p.WaitForExit();
             Process.Start("explorer");
+            setAutoRestartShell(1);
             OpenSystemOptimizerGuiSummaryPage("2");
         }
 
