@@ -150,6 +150,7 @@ namespace Installer
             // next logon and then deletes it.
             RegistryKey rk = Registry.LocalMachine.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\RunOnce", true);
             rk.SetValue("SystemOptimizer", ExePath);
+            rk.Close();
         }
 
         /// <summary>
@@ -165,6 +166,7 @@ namespace Installer
             rk.SetValue("UninstallString", PathToUninstaller);
             rk.SetValue("DisplayIcon", PathToIcon);
             rk.SetValue("Publisher", "Ixmelio Inc");
+            rk.Close();
         }
 
         /// <summary>
