@@ -230,7 +230,7 @@ namespace systemOptimizer.homeController.homeWorker
 
                 Stream transform_stream = service.Query(new Uri(src1));
 
-                char[] charBuffer = new char[15000];
+                byte[] charBuffer = new byte[15000];
                 int thrash = 65019;
                 // The first three bytes of the export are discarded so they do not reach the
                 // returned text.
@@ -241,14 +241,14 @@ namespace systemOptimizer.homeController.homeWorker
                 int nextIndex = 0;
                 do
                 {
-                    // Each byte is cast straight to a char, so only single-byte characters come
-                    // through unchanged. The final -1 is stored too. More than 15000 bytes
-                    // overflows the buffer and ends in the catch.
+                    // The bytes are kept as read; the final -1 is stored too, and left out below.
+                    // More than 15000 bytes overflows the buffer and ends in the catch.
                     thrash = transform_stream.ReadByte();
-                    charBuffer[nextIndex++] = (char)thrash;
+                    charBuffer[nextIndex++] = (byte)thrash;
                 } while (thrash != -1);
-                // The string is always 15000 characters long, with unused slots left as '\0'.
-                var stx = new String(charBuffer);
+                transform_stream.Close();
+                // The bytes read, without the final -1, as UTF-8 text.
+                var stx = System.Text.Encoding.UTF8.GetString(charBuffer, 0, nextIndex - 1);
 
 
 

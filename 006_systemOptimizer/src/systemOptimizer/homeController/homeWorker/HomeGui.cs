@@ -86,9 +86,8 @@ namespace systemOptimizer.homeController.homeWorker
         {
             if (e.Cancelled || IsDisposed)
                 return;
-            // The fetched text is padded with NULs and ends with the read's -1.
             string news = e.Result as string;
-            txtNews.Text = news == null ? "News could not be loaded." : news.TrimEnd('\0', '\uffff');
+            txtNews.Text = news == null ? "News could not be loaded." : news;
         }
 
         private void BackgroundColorChanger_DoWork(object sender, DoWorkEventArgs e)
