@@ -17,6 +17,7 @@ namespace LogonScript
             RegistryKey SoftwareKey = theKey.OpenSubKey(keyValue, true);
             // Opening for write under HKLM needs administrator rights.
             SoftwareKey.SetValue("AutoRestartShell", value); //1 for true and 0 for false
+            SoftwareKey.Close();
         }
         static void Main()
         {
