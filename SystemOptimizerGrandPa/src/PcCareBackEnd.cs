@@ -10,15 +10,15 @@ namespace systemOptimizer
     /// </summary>
     class PcCareBackEnd
     {
-        BackUpAndRestoreWorker backUpAndRestoreWokerObj;
+        BackUpAndRestoreWorker backUpAndRestoreWorkerObj;
         DiskWorker diskWorkerObj;
         RegCleanerWorker regCleanerWorkerObj;
         RegistryOptimizerWorker registryOptimizerWorkerObj;
         PcCareWorker pcCareWorker;
 
-        public PcCareBackEnd(PcCareWorker pcCareWorker,BackUpAndRestoreWorker backUpAndRestoreWokerObj,DiskWorker diskWorkerObj,RegCleanerWorker regCleanerWorkerObj,RegistryOptimizerWorker registryOptimizerWorkerObj )
+        public PcCareBackEnd(PcCareWorker pcCareWorker,BackUpAndRestoreWorker backUpAndRestoreWorkerObj,DiskWorker diskWorkerObj,RegCleanerWorker regCleanerWorkerObj,RegistryOptimizerWorker registryOptimizerWorkerObj )
         {
-            this.backUpAndRestoreWokerObj = backUpAndRestoreWokerObj; 
+            this.backUpAndRestoreWorkerObj = backUpAndRestoreWorkerObj; 
             this.diskWorkerObj=diskWorkerObj;
             this.regCleanerWorkerObj=regCleanerWorkerObj;
             this.registryOptimizerWorkerObj=registryOptimizerWorkerObj;
@@ -35,7 +35,7 @@ namespace systemOptimizer
 
         public BackUpLog createBackUp()
         {
-            return backUpAndRestoreWokerObj.makeBackUpLog();
+            return backUpAndRestoreWorkerObj.makeBackUpLog();
         }
 
         public RegistryOptimizerDataForTab2 scanRegOptimizer()

@@ -9,19 +9,19 @@ namespace systemOptimizer
         private int junkAndTempIssues;
         private int registryIssuesFound;
         private string registryDefragRequired;
-        private int i;
-        private int j;
-        private int k;
+        private int junkScanned;
+        private int registryScanned;
+        private int regOptScanned;
         /// <summary>
         /// Values are only kept here and handed unchanged to PopUpVisibleLayer when the backdrop is
         /// shown.
         /// </summary>
-        public PopUpDarkLayer(int i, int j, int k, Point loc, int junkAndTempIssues, int registryIssuesFound, string registryDefragRequired)
+        public PopUpDarkLayer(int junkScanned, int registryScanned, int regOptScanned, Point loc, int junkAndTempIssues, int registryIssuesFound, string registryDefragRequired)
         {
             this.loc = loc;
-            this.i = i;
-            this.j = j;
-            this.k = k;
+            this.junkScanned = junkScanned;
+            this.registryScanned = registryScanned;
+            this.regOptScanned = regOptScanned;
             this.junkAndTempIssues = junkAndTempIssues;
             this.registryIssuesFound = registryIssuesFound;
             this.registryDefragRequired = registryDefragRequired;
@@ -33,7 +33,7 @@ namespace systemOptimizer
         {
             // Location is set once shown so the default start position cannot override it.
             Location = loc;
-            PopUpVisibleLayer pv = new PopUpVisibleLayer(i, j, k, this, junkAndTempIssues, registryIssuesFound, registryDefragRequired);
+            PopUpVisibleLayer pv = new PopUpVisibleLayer(junkScanned, registryScanned, regOptScanned, this, junkAndTempIssues, registryIssuesFound, registryDefragRequired);
             // This blocks until the pop-up closes. The backdrop hides only on Cancel.
             pv.ShowDialog();
             if (pv.DialogResult == DialogResult.Cancel)

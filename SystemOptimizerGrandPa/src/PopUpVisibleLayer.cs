@@ -4,8 +4,8 @@ using System.Windows.Forms;
 namespace systemOptimizer
 {
     /// <summary>
-    /// PC care's result popup over the dark layer. i, j and k tell which checks ran (junk,
-    /// registry issues, registry optimizing), so only those show. Fix cleans the registry issues;
+    /// PC care's result popup over the dark layer. junkScanned, registryScanned and regOptScanned
+    /// are 1 for the checks that ran, so only those show. Fix cleans the registry issues;
     /// Close gives Cancel, on which the dark layer hides.
     /// </summary>
     public class PopUpVisibleLayer : Tab
@@ -14,7 +14,7 @@ namespace systemOptimizer
         private Button btnFix;
         private Button btnClose;
 
-        public PopUpVisibleLayer(int i, int j, int k, PopUpDarkLayer darkLayer, int junkAndTempIssues, int registryIssuesFound, string registryDefragRequired)
+        public PopUpVisibleLayer(int junkScanned, int registryScanned, int regOptScanned, PopUpDarkLayer darkLayer, int junkAndTempIssues, int registryIssuesFound, string registryDefragRequired)
         {
             this.FormBorderStyle = FormBorderStyle.None;
             this.BackColor = Color.White;
@@ -31,8 +31,8 @@ namespace systemOptimizer
             // One tab a check that ran, each with its finding.
             string[] names = { "Junk Files", "Registry Issues", "Registry Optimizing" };
             string[] found = { junkAndTempIssues + " junk files found", registryIssuesFound + " registry issues found", registryDefragRequired };
-            int[] ran = { i, j, k };
-            int n = i + j + k;
+            int[] ran = { junkScanned, registryScanned, regOptScanned };
+            int n = junkScanned + registryScanned + regOptScanned;
             string[] tabName = new string[n];
             ListView[] tables = new ListView[n];
             for (int check = 0, t = 0; check < 3; check++)
@@ -49,7 +49,7 @@ namespace systemOptimizer
             Controls.Add(generateTabs(tabName, tables, new Point(20, 130), new Size(520, 180)));
 
             btnFix = addButton("btnFix", "Fix Registry Issues", 20);
-            btnFix.Enabled = j == 1 && registryIssuesFound > 0;
+            btnFix.Enabled = registryScanned == 1 && registryIssuesFound > 0;
             btnFix.Click += delegate
             {
                 darkLayer.fixRegistry();
