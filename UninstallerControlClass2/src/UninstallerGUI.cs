@@ -74,7 +74,7 @@ namespace systemOptimizer.regularMaintenance.uninstallerController.uninstallerGu
             }
             // Clicking a tab shows in the info panel the row selected in that tab's list, else its
             // first row.
-            this.customTabControl.Click += new System.EventHandler(this.tab2_Click);
+            this.customTabControl.Click += new System.EventHandler(this.customTabControl_Click);
             this.customTabControl.DisplayStyle = System.Windows.Forms.TabStyle.Chrome;
             this.customTabControl.DisplayStyleProvider.BorderColor = System.Drawing.SystemColors.ControlDark;
             this.customTabControl.DisplayStyleProvider.BorderColorHot = System.Drawing.SystemColors.ControlDark;
@@ -149,7 +149,7 @@ namespace systemOptimizer.regularMaintenance.uninstallerController.uninstallerGu
                 lblPg2DynamicProgramNameAtInfoPanel.Text = lvs[customTabControl.SelectedIndex].SelectedItems[0].SubItems[0].Text;
 
                 //. The index will always start from 0 no matter what tab we click. And OnClick of the tab triggers an update on the selected item of that list, else on its first item
-                selectedIndex = Convert.ToInt32(lvs[customTabControl.SelectedIndex].SelectedIndices[0].ToString()); 
+                selectedIndex = lvs[customTabControl.SelectedIndex].SelectedIndices[0];
                 // The uninstall button passes this name to the worker, so it must track the row
                 // last shown in the info panel.
                 selectedProgramName = lvs[customTabControl.SelectedIndex].SelectedItems[0].Text;  
@@ -299,7 +299,7 @@ namespace systemOptimizer.regularMaintenance.uninstallerController.uninstallerGu
             panelPg1Background.Show();
         }
 
-        private void panel2_Paint(object sender, PaintEventArgs e)
+        private void panelPg2InfoPane_Paint(object sender, PaintEventArgs e)
         {
 
         }
@@ -310,13 +310,13 @@ namespace systemOptimizer.regularMaintenance.uninstallerController.uninstallerGu
         }
 
         //select softwares
-        private void pictureBox8_Click(object sender, EventArgs e)
+        private void picboxPg1SelectSoftwares_Click(object sender, EventArgs e)
         {
             showPage2();
         }
 
         //select softwares leave
-        private void pictureBox8_MouseLeave(object sender, EventArgs e)
+        private void picboxPg1SelectSoftwares_MouseLeave(object sender, EventArgs e)
         {
             // Each hover pair swaps between a hover image and the idle image. The idle image must
             // stay the same as the one set in InitializeComponent, or the button changes look
@@ -325,62 +325,62 @@ namespace systemOptimizer.regularMaintenance.uninstallerController.uninstallerGu
         }
 
         //back button in page 2
-        private void pictureBox4_MouseClick(object sender, MouseEventArgs e)
+        private void picboxPg2Back_MouseClick(object sender, MouseEventArgs e)
         {
             showPage1();
         }
 
         //select Softwares enter
-        private void pictureBox8_MouseEnter(object sender, EventArgs e)
+        private void picboxPg1SelectSoftwares_MouseEnter(object sender, EventArgs e)
         {
             picboxPg1SelectSoftwares.BackgroundImage = Resources.selectSoftwareButtonHover;
         }
 
         //back button enter
-        private void pictureBox4_MouseEnter(object sender, EventArgs e)
+        private void picboxPg2Back_MouseEnter(object sender, EventArgs e)
         {
             picboxPg2Back.BackgroundImage = Resources.backButtnHover1;
         }
 
         //back button leave
-        private void pictureBox4_MouseLeave(object sender, EventArgs e)
+        private void picboxPg2Back_MouseLeave(object sender, EventArgs e)
         {
             picboxPg2Back.BackgroundImage = Resources.backButtnIdle1;
         }
 
         //uninstall button enter
-        private void pictureBox2_MouseEnter(object sender, EventArgs e)
+        private void picboxPg2Uninstall_MouseEnter(object sender, EventArgs e)
         {
             picboxPg2Uninstall.BackgroundImage = Resources.uninstallBtnHover1;
         }
 
         //uninstall button leave
-        private void pictureBox2_MouseLeave(object sender, EventArgs e)
+        private void picboxPg2Uninstall_MouseLeave(object sender, EventArgs e)
         {
             picboxPg2Uninstall.BackgroundImage = Resources.uninstallBtnIlde1;
         }
 
         //Upgrade to full button enter
-        private void pictureBox9_MouseEnter(object sender, EventArgs e)
+        private void picboxPg1UpgradetoFullVersion_MouseEnter(object sender, EventArgs e)
         {
             picboxPg1UpgradetoFullVersion.BackgroundImage = Resources.upgradeFullVersionButtonHover;
         }
 
         //Upgrade to full button leave
-        private void pictureBox9_MouseLeave(object sender, EventArgs e)
+        private void picboxPg1UpgradetoFullVersion_MouseLeave(object sender, EventArgs e)
         {
             picboxPg1UpgradetoFullVersion.BackgroundImage = Resources.upgradeFullVersionButton;
         }
 
         //The uninstall button event
-        private void pictureBox2_Click(object sender, EventArgs e)
+        private void picboxPg2Uninstall_Click(object sender, EventArgs e)
         {
             // Uninstalls by name rather than by position, using whatever the info panel last
             // showed.
             parent.uninstallTheProcess(selectedProgramName);
         }
 
-        private void tab2_Click(object sender, EventArgs e)
+        private void customTabControl_Click(object sender, EventArgs e)
         {
             initializeSelectionOnTab();
         }
@@ -542,7 +542,7 @@ namespace systemOptimizer.regularMaintenance.uninstallerController.uninstallerGu
             this.panelPg2InfoPane.Name = "panelPg2InfoPane";
             this.panelPg2InfoPane.Size = new System.Drawing.Size(523, 58);
             this.panelPg2InfoPane.TabIndex = 2;
-            this.panelPg2InfoPane.Paint += new System.Windows.Forms.PaintEventHandler(this.panel2_Paint);
+            this.panelPg2InfoPane.Paint += new System.Windows.Forms.PaintEventHandler(this.panelPg2InfoPane_Paint);
             // 
             // lblPg2DynamicInstallDateAtInfoPanel
             // 
@@ -633,9 +633,9 @@ namespace systemOptimizer.regularMaintenance.uninstallerController.uninstallerGu
             this.picboxPg2Uninstall.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
             this.picboxPg2Uninstall.TabIndex = 3;
             this.picboxPg2Uninstall.TabStop = false;
-            this.picboxPg2Uninstall.MouseLeave += new System.EventHandler(this.pictureBox2_MouseLeave);
-            this.picboxPg2Uninstall.Click += new System.EventHandler(this.pictureBox2_Click);
-            this.picboxPg2Uninstall.MouseEnter += new System.EventHandler(this.pictureBox2_MouseEnter);
+            this.picboxPg2Uninstall.MouseLeave += new System.EventHandler(this.picboxPg2Uninstall_MouseLeave);
+            this.picboxPg2Uninstall.Click += new System.EventHandler(this.picboxPg2Uninstall_Click);
+            this.picboxPg2Uninstall.MouseEnter += new System.EventHandler(this.picboxPg2Uninstall_MouseEnter);
             // 
             // picboxPg2UninstallManagerLogo
             // 
@@ -656,9 +656,9 @@ namespace systemOptimizer.regularMaintenance.uninstallerController.uninstallerGu
             this.picboxPg2Back.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
             this.picboxPg2Back.TabIndex = 5;
             this.picboxPg2Back.TabStop = false;
-            this.picboxPg2Back.MouseLeave += new System.EventHandler(this.pictureBox4_MouseLeave);
-            this.picboxPg2Back.MouseClick += new System.Windows.Forms.MouseEventHandler(this.pictureBox4_MouseClick);
-            this.picboxPg2Back.MouseEnter += new System.EventHandler(this.pictureBox4_MouseEnter);
+            this.picboxPg2Back.MouseLeave += new System.EventHandler(this.picboxPg2Back_MouseLeave);
+            this.picboxPg2Back.MouseClick += new System.Windows.Forms.MouseEventHandler(this.picboxPg2Back_MouseClick);
+            this.picboxPg2Back.MouseEnter += new System.EventHandler(this.picboxPg2Back_MouseEnter);
             // 
             // panelPg2Background
             // 
@@ -825,9 +825,9 @@ namespace systemOptimizer.regularMaintenance.uninstallerController.uninstallerGu
             this.picboxPg1UpgradetoFullVersion.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
             this.picboxPg1UpgradetoFullVersion.TabIndex = 0;
             this.picboxPg1UpgradetoFullVersion.TabStop = false;
-            this.picboxPg1UpgradetoFullVersion.MouseLeave += new System.EventHandler(this.pictureBox9_MouseLeave);
+            this.picboxPg1UpgradetoFullVersion.MouseLeave += new System.EventHandler(this.picboxPg1UpgradetoFullVersion_MouseLeave);
             this.picboxPg1UpgradetoFullVersion.Click += new System.EventHandler(this.picboxPg1UpgradetoFullVersion_Click);
-            this.picboxPg1UpgradetoFullVersion.MouseEnter += new System.EventHandler(this.pictureBox9_MouseEnter);
+            this.picboxPg1UpgradetoFullVersion.MouseEnter += new System.EventHandler(this.picboxPg1UpgradetoFullVersion_MouseEnter);
             // 
             // picboxPg1SelectSoftwares
             // 
@@ -839,9 +839,9 @@ namespace systemOptimizer.regularMaintenance.uninstallerController.uninstallerGu
             this.picboxPg1SelectSoftwares.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
             this.picboxPg1SelectSoftwares.TabIndex = 3;
             this.picboxPg1SelectSoftwares.TabStop = false;
-            this.picboxPg1SelectSoftwares.MouseLeave += new System.EventHandler(this.pictureBox8_MouseLeave);
-            this.picboxPg1SelectSoftwares.Click += new System.EventHandler(this.pictureBox8_Click);
-            this.picboxPg1SelectSoftwares.MouseEnter += new System.EventHandler(this.pictureBox8_MouseEnter);
+            this.picboxPg1SelectSoftwares.MouseLeave += new System.EventHandler(this.picboxPg1SelectSoftwares_MouseLeave);
+            this.picboxPg1SelectSoftwares.Click += new System.EventHandler(this.picboxPg1SelectSoftwares_Click);
+            this.picboxPg1SelectSoftwares.MouseEnter += new System.EventHandler(this.picboxPg1SelectSoftwares_MouseEnter);
             // 
             // picboxPg1StepInfo
             // 
