@@ -111,7 +111,7 @@ namespace systemOptimizer.registryOptimizer.regCleaner.regCleanGui
         /// Used only as the 10 ms sleep between ticks in bwWorker, which sets the pace of the
         /// cleaning countdown.
         /// </summary>
-        private const int MINIMUM_ISSUE_COUNT = 10;
+        private const int CLEAN_TICK_MILLISECONDS = 10;
         private const int HINT_FAKE_SCAN_PROGRESS = 3169;
         /// <summary>
         /// Column headers for the result table; generateTable gives each one a width of 200 px.
@@ -400,7 +400,7 @@ namespace systemOptimizer.registryOptimizer.regCleaner.regCleanGui
             BackgroundWorker thisWorker = sender as BackgroundWorker;
             while (!getHINT_STOP_CLEANING(false))
             {
-                Thread.Sleep(MINIMUM_ISSUE_COUNT);
+                Thread.Sleep(CLEAN_TICK_MILLISECONDS);
                 thisWorker.ReportProgress(1);
             }
         }     // report action to panelCleanWork
