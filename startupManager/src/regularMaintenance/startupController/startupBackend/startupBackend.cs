@@ -125,7 +125,7 @@ namespace systemOptimizer.regularMaintenance.startupController.startupBackend
 		{
 			// Values are read from index 1 through the count. Machine entries come first, then
 			// user entries.
-			Int32 localCount = (Int32)Convert.ToInt32(regLocalMachApi.valueCount()[1]), currCount = (Int32)Convert.ToInt32(regCurrUserApi.valueCount()[1]), index = 1, i=0;
+			Int32 localCount = Convert.ToInt32(regLocalMachApi.valueCount()[1]), currCount = Convert.ToInt32(regCurrUserApi.valueCount()[1]), index = 1, i=0;
 			String[,] temp = new String[localCount+currCount, 3];
 			String[] localArr, currArr;
 			localArr = regLocalMachApi.getValues();
