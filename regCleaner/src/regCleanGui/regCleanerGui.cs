@@ -276,10 +276,10 @@ namespace systemOptimizer.registryOptimizer.regCleaner.regCleanGui
                     progressBarRandVal = new Random().Next(20, 80);
                     ListView.CheckedIndexCollection index = lv.CheckedIndices;
                     // Example with 5 rows of which rows 1 and 3 are checked: chkCount is 2,
-                    // unCkhCount is 3, and the loop below fills indx with 0, 2, 4. indx is always
+                    // unChkCount is 3, and the loop below fills indx with 0, 2, 4. indx is always
                     // in ascending order, which getChkStatusItems relies on.
-                    chkCount = index.Count; unCkhCount = (lv.Items.Count) - index.Count;
-                    indx = new int[unCkhCount];
+                    chkCount = index.Count; unChkCount = (lv.Items.Count) - index.Count;
+                    indx = new int[unChkCount];
                     for (int indexNOT = 0, counter = 0; indexNOT < lv.Items.Count; indexNOT++)
                     {
                         if (!index.Contains(indexNOT)) { indx[counter] = indexNOT; counter++; }
@@ -309,7 +309,7 @@ namespace systemOptimizer.registryOptimizer.regCleaner.regCleanGui
             }
         }        //mouse down
         /// <summary>
-        /// DoWork handler for bkWrkrStoreIssueToResolve. It reads the indx, chkCount and unCkhCount
+        /// DoWork handler for bkWrkrStoreIssueToResolve. It reads the indx, chkCount and unChkCount
         /// values set by the Clean click.
         /// </summary>
         private void panelResultBkWrkr(object sender, DoWorkEventArgs e)
@@ -789,8 +789,8 @@ namespace systemOptimizer.registryOptimizer.regCleaner.regCleanGui
         {
             try
             {
-                issueNotToResolve = new string[unCkhCount, 4];
-                for (int count = 0; count < unCkhCount; count++)
+                issueNotToResolve = new string[unChkCount, 4];
+                for (int count = 0; count < unChkCount; count++)
                 {
                     issueNotToResolve[count, 0] = issueList[indx[count], 0];
                     issueNotToResolve[count, 1] = issueList[indx[count], 1];
@@ -803,7 +803,7 @@ namespace systemOptimizer.registryOptimizer.regCleaner.regCleanGui
                 // A merge walk over all row indices: an index equal to the next entry in the
                 // ascending indx is skipped, and every other index is taken. With 5 rows and indx
                 // 0, 2, 4, indxTorslv becomes 1, 3.
-                for (int count = 0; count < chkCount + unCkhCount; count++)
+                for (int count = 0; count < chkCount + unChkCount; count++)
                 {
                     if (!(tempCounter2 >= indx.Length) && indx[tempCounter2] == count)
                         tempCounter2++;
@@ -1860,7 +1860,7 @@ namespace systemOptimizer.registryOptimizer.regCleaner.regCleanGui
         /// reset to totalIssue on cancel or stop.
         /// </summary>
         private int issueToResolveCount;
-        private int unCkhCount;
+        private int unChkCount;
         private int chkCount;
         /// <summary>
         /// Ascending indices of the unchecked table rows, built by the Clean click for
