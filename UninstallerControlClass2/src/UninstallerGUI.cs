@@ -129,8 +129,8 @@ namespace systemOptimizer.regularMaintenance.uninstallerController.uninstallerGu
             }
 
 
-            foreach (string temo in col)
-                temp.Columns.Add(temo, -2, HorizontalAlignment.Left);
+            foreach (string colName in col)
+                temp.Columns.Add(colName, -2, HorizontalAlignment.Left);
 
             foreach (ListViewItem t in aux)
                 temp.Items.AddRange(new ListViewItem[] { t });
