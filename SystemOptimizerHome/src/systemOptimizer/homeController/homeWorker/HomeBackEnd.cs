@@ -231,7 +231,7 @@ namespace systemOptimizer.homeController.homeWorker
                 Stream transform_stream = service.Query(new Uri(src1));
 
                 byte[] charBuffer = new byte[15000];
-                int thrash = 65019;
+                int thrash;
                 // The first three bytes of the export are discarded so they do not reach the
                 // returned text.
                 thrash = transform_stream.ReadByte();
