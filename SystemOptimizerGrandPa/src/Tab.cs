@@ -60,8 +60,7 @@ namespace systemOptimizer
             tabs.DisplayStyle = TabStyle.Chrome;
             tabs.DisplayStyleProvider.BorderColor = System.Drawing.SystemColors.ControlDark;
             tabs.DisplayStyleProvider.BorderColorHot = System.Drawing.SystemColors.ControlDark;
-            // Selected tab border is RGB(127, 157, 185).
-            tabs.DisplayStyleProvider.BorderColorSelected = System.Drawing.Color.FromArgb(((int)(((byte)(127)))), ((int)(((byte)(157)))), ((int)(((byte)(185)))));
+            tabs.DisplayStyleProvider.BorderColorSelected = System.Drawing.Color.FromArgb(127, 157, 185);
             tabs.DisplayStyleProvider.CloserColor = System.Drawing.Color.DarkGray;
             tabs.DisplayStyleProvider.CloserColorActive = System.Drawing.Color.White;
             tabs.DisplayStyleProvider.FocusTrack = false;

@@ -78,7 +78,7 @@ namespace systemOptimizer.regularMaintenance.uninstallerController.uninstallerGu
             this.customTabControl.DisplayStyle = System.Windows.Forms.TabStyle.Chrome;
             this.customTabControl.DisplayStyleProvider.BorderColor = System.Drawing.SystemColors.ControlDark;
             this.customTabControl.DisplayStyleProvider.BorderColorHot = System.Drawing.SystemColors.ControlDark;
-            this.customTabControl.DisplayStyleProvider.BorderColorSelected = System.Drawing.Color.FromArgb(((int)(((byte)(127)))), ((int)(((byte)(157)))), ((int)(((byte)(185)))));
+            this.customTabControl.DisplayStyleProvider.BorderColorSelected = System.Drawing.Color.FromArgb(127, 157, 185);
             this.customTabControl.DisplayStyleProvider.CloserColor = System.Drawing.Color.DarkGray;
             this.customTabControl.DisplayStyleProvider.CloserColorActive = System.Drawing.Color.White;
             this.customTabControl.DisplayStyleProvider.FocusTrack = false;
