@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using NUnit.Framework;
@@ -47,8 +48,13 @@ namespace systemOptimizer.tests
         {
             RegCleanerGui gui = worker.showGui();
             gui.Show();
+            // Every report must reach the labels on this (the UI) thread, not the scan thread.
+            Thread ui = Thread.CurrentThread;
+            bool offThread = false;
+            C(gui, "lblIssueCount").TextChanged += delegate { offThread |= Thread.CurrentThread != ui; };
             Click(C(gui, "picBoxStartScanBtn"));
             Pump(() => C(gui, "panelScanResult").Visible);
+            Assert.IsFalse(offThread, "the scan thread set the labels itself");
             return gui;
         }
 

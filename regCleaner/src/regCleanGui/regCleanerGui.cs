@@ -209,9 +209,11 @@ namespace systemOptimizer.registryOptimizer.regCleaner.regCleanGui
                 // before any new countdown starts.
                 issueToResolveCount = totalIssue;
                 issueResolved = 0;
+                // The progress panel is shown first, so its controls have handles and the scan
+                // thread's reports are marshalled to the UI thread.
+                showPanelScanProgress();
                 // load new scan
                 worker.guiStartScan();
-                showPanelScanProgress();
             }
             catch (Exception)
             {
